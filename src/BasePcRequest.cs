@@ -1,0 +1,9 @@
+namespace ZalroRio
+{
+	/// <summary>
+	/// A request to the PC host.
+	/// </summary>
+	internal abstract class BasePcRequest : BaseRequest
+	{
+	}
+}
