@@ -1,10 +1,5 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using System.Net.Http;
 using System.Security.Cryptography;
 using System.Text;
-using System.Threading.Tasks;
 using Newtonsoft.Json;
 
 namespace ZalroRio
@@ -14,7 +9,7 @@ namespace ZalroRio
 	/// </summary>
 	internal abstract class BaseRequest
 	{
-		private static readonly HttpClient client = new HttpClient();
+		private static readonly HttpClient client = new();
 
 		public abstract string GetApiUrl();
 
@@ -28,9 +23,9 @@ namespace ZalroRio
 
 		public async Task<T> Post<T>()
 		{
-			Dictionary<string, string> fields = GetType().GetProperties().Where(p => p.GetValue(this) != null).ToDictionary(p => p.Name, p => p.GetValue(this).ToString());
+			var fields = GetType().GetProperties().Where(p => p.GetValue(this) != null).ToDictionary(p => p.Name, p => p.GetValue(this).ToString());
 			fields["sign"] = Sign(fields, GetAppKey());
-			HttpResponseMessage response = await client.PostAsync(GetApiUrl(), new FormUrlEncodedContent(fields));
+			var response = await client.PostAsync(GetApiUrl(), new FormUrlEncodedContent(fields));
 			response.EnsureSuccessStatusCode();
 			return JsonConvert.DeserializeObject<T>(await response.Content.ReadAsStringAsync());
 		}

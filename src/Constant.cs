@@ -1,24 +1,22 @@
-using System;
-
 namespace ZalroRio
 {
 	/// <summary>
-	/// Where the program listens, and the API hosts, paths and app keys its requests use.
+	/// The program's address, and the API hosts, paths and app keys.
 	/// </summary>
 	internal class Constant
 	{
 		public const string WEBSOCKET_URL = "http://127.0.0.1:8090/";
 
 		/// <summary>
-		/// Hosts come from the environment and default to the stand-in; each path starts with '/'.
+		/// Hosts are settings that default to the stand-in.
 		/// </summary>
 		internal class API
 		{
-			public static readonly string LENIU_HOST = Environment.GetEnvironmentVariable("LENIU_HOST") ?? "http://127.0.0.1:8089";
+			public static readonly string LENIU_HOST = Host("LENIU_HOST");
 
-			public static readonly string FUSION_HOST = Environment.GetEnvironmentVariable("FUSION_HOST") ?? "http://127.0.0.1:8089";
+			public static readonly string FUSION_HOST = Host("FUSION_HOST");
 
-			public static readonly string PC_HOST = Environment.GetEnvironmentVariable("PC_HOST") ?? "http://127.0.0.1:8089";
+			public static readonly string PC_HOST = Host("PC_HOST");
 
 			public const string LENIU_INIT = "/leniu/init";
 
@@ -33,10 +31,12 @@ namespace ZalroRio
 			public const string GET_2144GAME_PACKAGE = "/pc/game_package";
 
 			public const string REPORT_EVENT = "/pc/report_event";
+
+			private static string Host(string name) => Environment.GetEnvironmentVariable(name) ?? "http://127.0.0.1:8089";
 		}
 
 		/// <summary>
-		/// App keys that requests are signed with; the real keys go in at packaging.
+		/// The real keys go in at packaging.
 		/// </summary>
 		internal class PackageParam
 		{
